@@ -1,4 +1,5 @@
 using Lab_Asssignment._1.Models;
+using Lab_Asssignment._1.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
