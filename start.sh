@@ -28,7 +28,7 @@ http {
 }
 CONF
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
-LD_LIBRARY_PATH=$PWD/src/bin fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=tcp:127.0.0.1:"$FCGI_PORT" > "$run/fastcgi.log" 2>&1 &
+TMPDIR=$run LD_LIBRARY_PATH=$PWD/src/bin fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=tcp:127.0.0.1:"$FCGI_PORT" > "$run/fastcgi.log" 2>&1 &
 nginx -c "$run/nginx.conf" -e "$run/nginx.log" &
 echo "serving http://127.0.0.1:$PORT/"
 wait

@@ -1,10 +1,6 @@
-/*
- * Stand-in for the native SQLite.Interop.dll that System.Data.SQLite 1.0.111 loads; NuGet ships
- * none for this machine. It is built with gcc into src/bin/SQLite.Interop.dll and linked against
- * Debian's libsqlite3, which answers the plain sqlite3_* names. It holds only the *_interop entry
- * points that the site reaches, each handing on to libsqlite3, and the SQL function
- * last_rows_affected() that EF6's SQLite provider emits after an INSERT.
- */
+/* Stand-in for the native SQLite.Interop.dll of System.Data.SQLite 1.0.111, which NuGet ships for no arm64
+ * machine; the build links it to libsqlite3, which answers the plain sqlite3_* names. It holds the *_interop
+ * entry points the site reaches and the SQL function last_rows_affected() that EF6's provider emits. */
 #include <string.h>
 #include <sqlite3.h>
 
@@ -56,4 +52,9 @@ const char *sqlite3_column_text_interop(sqlite3_stmt *stmt, int i, int *len)
     const char *s = (const char *)sqlite3_column_text(stmt, i);
     *len = sqlite3_column_bytes(stmt, i);
     return s;
+}
+
+const char *sqlite3_bind_parameter_name_interop(sqlite3_stmt *stmt, int i, int *len)
+{
+    return with_len(sqlite3_bind_parameter_name(stmt, i), len);
 }

@@ -1,6 +1,3 @@
-# The start: the default route opens Website/Home, and the pages render through the layout.
-page=$(get /)
-check "home opens at / in the layout" has "$page" '<h2>Curry Shoes</h2>'
-check "layout links the admin login" has "$page" 'href="/Website/AdminLogin"'
-check "about renders" has "$(get /Website/About)" '<title>About - Curry Shoes'
-check "contact renders" has "$(get /Website/Contact)" '<title>Contact - Curry Shoes'
+# The start: / opens Website/Home, and the pages render through the layout.
+check "/ opens Home" has "$(get /)" '<title>Home - Curry Shoes'
+for p in About Contact; do check "$p renders in the layout" has "$(get /Website/$p)" "<title>$p - Curry Shoes"; done

@@ -14,8 +14,8 @@ CREATE TABLE Order_Master (order_ID INTEGER PRIMARY KEY, cust_ID INTEGER NOT NUL
 
 INSERT INTO Category VALUES (1, 'Basketball'), (2, 'Running');
 INSERT INTO Product VALUES
-  (1, 'Curry Flow 10', 'Men', 'Cushioned court shoe', NULL, NULL, NULL, NULL, NULL, 'CF10', 'Standard', 'Wipe clean', 1),
-  (2, 'Curry Runner', 'Women', 'Light road shoe', NULL, NULL, NULL, NULL, NULL, 'CR1', 'Speed', 'Hand wash', 2);
+  (1, 'Curry Flow 10', 'Men', 'Court shoe', NULL, NULL, NULL, NULL, NULL, 'CF10', 'Standard', 'Wipe clean', 1),
+  (2, 'Curry Runner', 'Women', 'Road shoe', NULL, NULL, NULL, NULL, NULL, 'CR1', 'Speed', 'Hand wash', 2);
 INSERT INTO Prd_Colour VALUES (1, 'Red', '/Content/images/flow10-red.jpg'), (1, 'Black', '/Content/images/flow10-black.jpg'),
   (2, 'White', '/Content/images/runner-white.jpg');
 INSERT INTO Prd_Details VALUES (1, 'Red', 9, 0.4, 10, 120), (1, 'Red', 9.5, 0.41, 8, 120), (1, 'Black', 10, 0.42, 5, 110),
