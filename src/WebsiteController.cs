@@ -103,6 +103,7 @@ namespace Lab_Asssignment._1.Controllers
             return View();
         }
         [HttpPost]
+        [ValidateInput(false)]
         public ActionResult Dashboard(AdminLog al)
         {
             AdminLog ah = new AdminLog();
@@ -112,7 +113,7 @@ namespace Lab_Asssignment._1.Controllers
             {
                return RedirectToAction("Dashboard", "Website");
             }
-            return View();
+            return View("AdminLogin");
         }
         [HttpGet]
         public ActionResult Cart()
