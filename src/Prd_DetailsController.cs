@@ -22,13 +22,13 @@ namespace Lab_Asssignment._1.Controllers
         }
 
         // GET: Prd_Details/Details/5
-        public ActionResult Details(int? id)
+        public ActionResult Details(int? id, String clr, double size)
         {
             if (id == null)
             {
                 return new HttpStatusCodeResult(HttpStatusCode.BadRequest);
             }
-            Prd_Details prd_Details = db.Prd_Details.Find(id);
+            Prd_Details prd_Details = db.Prd_Details.Find(id, clr, size);
             if (prd_Details == null)
             {
                 return HttpNotFound();
@@ -39,7 +39,7 @@ namespace Lab_Asssignment._1.Controllers
         // GET: Prd_Details/Create
         public ActionResult Create()
         {
-            ViewBag.colour = new SelectList(db.Prd_Colour, "prd_ID", "colour");
+            ViewBag.colour = new SelectList(db.Prd_Colour, "colour", "colour");
             ViewBag.prd_ID = new SelectList(db.Products, "prd_ID", "prd_name");
             return View();
         }
@@ -58,7 +58,7 @@ namespace Lab_Asssignment._1.Controllers
                 return RedirectToAction("Index");
             }
 
-            ViewBag.colour = new SelectList(db.Prd_Colour, "prd_ID", "colour");
+            ViewBag.colour = new SelectList(db.Prd_Colour, "colour", "colour");
             ViewBag.prd_ID = new SelectList(db.Products, "prd_ID", "prd_name", prd_Details.prd_ID);
             return View(prd_Details);
         }
