@@ -10,6 +10,7 @@ using Lab_Asssignment._1.Models;
 
 namespace Lab_Asssignment._1.Controllers
 {
+    [AdminAuthorize]
     public class Prd_DetailsController : Controller
     {
         private CurryShoesEntities db = new CurryShoesEntities();

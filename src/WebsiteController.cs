@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Web;
+using System.Web.Configuration;
 using System.Web.Mvc;
 
 
@@ -45,7 +46,10 @@ namespace Lab_Asssignment._1.Controllers
         public ActionResult Product_Details(Prd_Details pd, int id, string clr, string size, int qty)
         {
             var abc= db.Prd_Details.Where(x => x.prd_ID == id && x.colour == clr).FirstOrDefault();
-            
+            if (abc == null)
+            {
+                return HttpNotFound();
+            }
             Cart myCart = Cart(abc, id, clr, size, qty);
             
             if (TempData["cart"] == null)
@@ -107,10 +111,11 @@ namespace Lab_Asssignment._1.Controllers
         public ActionResult Dashboard(AdminLog al)
         {
             AdminLog ah = new AdminLog();
-            ah.adminname = "Jane Example";
-            ah.password = "<ADMIN_PASSWORD>";
+            ah.adminname = WebConfigurationManager.AppSettings["AdminName"];
+            ah.password = WebConfigurationManager.AppSettings["AdminPassword"];
             if (al.adminname == ah.adminname && al.password == ah.password)
             {
+               Session["admin"] = al.adminname;
                return RedirectToAction("Dashboard", "Website");
             }
             return View("AdminLogin");
@@ -191,7 +196,8 @@ namespace Lab_Asssignment._1.Controllers
         }
         public ActionResult Invoice(Order_Master om)
         {
-            var abc = db.Order_Master.Include(p => p.Customer).ToList();
+            var email = Session["email"] as string;
+            var abc = db.Order_Master.Include(p => p.Customer).Where(p => p.Customer.email == email).ToList();
             return View(abc);
         }
 

@@ -1,4 +1,6 @@
 # The admin's catalogue: ProductsController and Prd_DetailsController.
+check "the catalogue needs the admin's login" has "$(fetch /Products/Index) $(fetch /Prd_Details/Index)" "AdminLogin?ReturnUrl=%2fProducts%2fIndex 302 $base/Website/AdminLogin?ReturnUrl=%2fPrd_Details%2fIndex"
+fetch /Website/Dashboard 'adminname=Jane Example' 'password=<ADMIN_PASSWORD>' > /dev/null
 check "products list with their category" has "$(get /Products/Index)" '<td>Curry Flow 10</td><td>Basketball</td>'
 check "product details; no id is 400, an unknown id 404" test "$(get /Products/Details/1 | grep -c '<h2>Curry Flow 10')$(fetch /Products/Details)$(fetch /Products/Details/99)" = "1400 404 "
 form /Products/Create prd_name=Trainer ctgry_ID=2 > /dev/null

@@ -15,7 +15,8 @@ check "the customer logs in" test "$(fetch /UserLog/Login email=customer@example
 check "checkout carries the customer's id and address" test "$(get /Website/Checkout | grep -oE 'value="(1|12 Court Street)"' | tr '\n' ' ')" = 'value="1" value="12 Court Street" '
 to=$(fetch /Website/Checkout_proceed "__RequestVerificationToken=$(token /Website/Checkout)" orderMaster.cust_ID=1 'customer.c_address=5 New Road')
 check "checkout saves the order and lands on the invoice" test "$to $(sql 'select * from Order_Master')" = "302 $base/Website/Invoice 1|1|5 New Road|1"
-check "the invoice lists orders with their customer" has "$(get /Website/Invoice)" '<td>customer@example.com</td><td>5 New Road</td>'
+sql "insert into Customer values (2, 'other@example.com', 'x', 'y'); insert into Order_Master values (2, 2, 'y', 1)"
+check "the invoice lists the customer's own orders" test "$(get /Website/Invoice | grep -oE '<td>[a-z]+@example.com</td><td>[^<]*')" = '<td>customer@example.com</td><td>5 New Road'
 check "logout lands on login" test "$(fetch /UserLog/Logout)" = "302 $base/UserLog/Login"
 check "logout ends the session" has "$(get /Website/Checkout)" 'cust_ID" type="hidden" value=""'
 check "the account page renders" has "$(get /UserLog/Index)" '<title>Account'
