@@ -28,7 +28,7 @@ namespace Lab_Asssignment._1.Controllers
 
         public ActionResult Login(Customer lg)
         {
-            if (isinvalid(lg))
+            if (IsValid(lg))
             {
                 Session["email"] = lg.email.ToString();
 
@@ -37,7 +37,7 @@ namespace Lab_Asssignment._1.Controllers
             return View();
         }
 
-        public Boolean isinvalid(Customer cus)
+        public Boolean IsValid(Customer cus)
         {
        
             Customer match = curry.Customers.Where(model => model.email == cus.email && model.pass == cus.pass).FirstOrDefault();

@@ -45,12 +45,12 @@ namespace Lab_Asssignment._1.Controllers
         [HttpPost]
         public ActionResult Product_Details(Prd_Details pd, int id, string clr, string size, int qty)
         {
-            var abc= db.Prd_Details.Where(x => x.prd_ID == id && x.colour == clr).FirstOrDefault();
-            if (abc == null)
+            var variant= db.Prd_Details.Where(x => x.prd_ID == id && x.colour == clr).FirstOrDefault();
+            if (variant == null)
             {
                 return HttpNotFound();
             }
-            Cart myCart = Cart(abc, id, clr, size, qty);
+            Cart myCart = Cart(variant, id, clr, size, qty);
             
             if (TempData["cart"] == null)
             {
@@ -62,17 +62,17 @@ namespace Lab_Asssignment._1.Controllers
             else
             {
                 List<Cart> lis = TempData["cart"] as List<Cart>;
-                var temp = 0;
+                var found = 0;
                 foreach (var item in lis)
                 {
                     if (item.cart_prd_id == myCart.cart_prd_id && item.cart_prd_colour == myCart.cart_prd_colour)
                     {
                         item.cart_prd_qty += myCart.cart_prd_qty;
                         item.cart_prd_bill += myCart.cart_prd_bill;
-                        temp = 1;
+                        found = 1;
                     }
                 }
-                if (temp == 0)
+                if (found == 0)
                 {
                     lis.Add(myCart);
                 }
@@ -110,10 +110,10 @@ namespace Lab_Asssignment._1.Controllers
         [ValidateInput(false)]
         public ActionResult Dashboard(AdminLog al)
         {
-            AdminLog ah = new AdminLog();
-            ah.adminname = WebConfigurationManager.AppSettings["AdminName"];
-            ah.password = WebConfigurationManager.AppSettings["AdminPassword"];
-            if (al.adminname == ah.adminname && al.password == ah.password)
+            AdminLog admin = new AdminLog();
+            admin.adminname = WebConfigurationManager.AppSettings["AdminName"];
+            admin.password = WebConfigurationManager.AppSettings["AdminPassword"];
+            if (al.adminname == admin.adminname && al.password == admin.password)
             {
                Session["admin"] = al.adminname;
                return RedirectToAction("Dashboard", "Website");
@@ -165,8 +165,8 @@ namespace Lab_Asssignment._1.Controllers
         }
         public ActionResult Checkout()
         {
-            var session = Session["email"];
-            var cust = db.Customers.Where(m => m.email == session).FirstOrDefault();
+            var email = Session["email"];
+            var cust = db.Customers.Where(m => m.email == email).FirstOrDefault();
             var data = new CheckoutModelView();
             data.customer = cust;
             return View(data);
@@ -197,8 +197,8 @@ namespace Lab_Asssignment._1.Controllers
         public ActionResult Invoice(Order_Master om)
         {
             var email = Session["email"] as string;
-            var abc = db.Order_Master.Include(p => p.Customer).Where(p => p.Customer.email == email).ToList();
-            return View(abc);
+            var orders = db.Order_Master.Include(p => p.Customer).Where(p => p.Customer.email == email).ToList();
+            return View(orders);
         }
 
     }
