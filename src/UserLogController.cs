@@ -30,7 +30,7 @@ namespace Lab_Asssignment._1.Controllers
         {
             if (IsValid(lg))
             {
-                Session["email"] = lg.email.ToString();
+                Session["email"] = lg.email;
 
                 return RedirectToAction("Home", "Website");
             }

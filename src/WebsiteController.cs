@@ -138,7 +138,7 @@ namespace Lab_Asssignment._1.Controllers
             c.cart_prd_size = size;
             c.cart_prd_price = Convert.ToSingle(p.price_current);
             c.cart_prd_qty = qty;
-            c.cart_prd_bill = Convert.ToSingle(c.cart_prd_price * c.cart_prd_qty);
+            c.cart_prd_bill = c.cart_prd_price * c.cart_prd_qty;
 
             return c;
         }
@@ -185,7 +185,6 @@ namespace Lab_Asssignment._1.Controllers
 
                 db.Order_Master.Add(om);
                 db.SaveChanges();
-                Order_Master oa = new Order_Master();
 
 
                 return RedirectToAction("Invoice", "Website");
